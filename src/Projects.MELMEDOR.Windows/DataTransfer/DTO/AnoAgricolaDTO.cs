@@ -1,0 +1,7 @@
+namespace DataTransfer.DTO
+{
+    public class AnoAgricolaDTO
+    {
+        public string AnoFormatado { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DataTransfer.DTO
+{
+    public class EmpresaDTO
+    {
+        public string RazaoSocial { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DataTransfer.DTO
+{
+    public class FiltroDoRelatorioDeEstoqueDTO
+    {
+        public int IdGrupoDeEstoque { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace DataTransfer.DTO
+{
+    public class RelatorioDeEstoqueDTO
+    {
+        public List<ItemDeEstoqueDTO> Itens { get; set; }
+    }
+}

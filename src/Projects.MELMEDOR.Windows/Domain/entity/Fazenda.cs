@@ -1,0 +1,4 @@
+namespace Domain.entity
+{
+    public class Fazenda { }
+}

@@ -1,0 +1,4 @@
+namespace Domain.interfaces
+{
+    public interface IPesagensUploader { }
+}
