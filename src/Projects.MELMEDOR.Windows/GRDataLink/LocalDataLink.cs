@@ -148,12 +148,12 @@ namespace GRDataLink
             {
                 return;
             }
-            string sourcePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\GerenteRural\";
+            string sourcePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GerenteRural");
             string[] files = Directory.GetFiles(sourcePath);
             foreach (string s in files)
             {
                 var fileName = Path.GetFileName(s);
-                File.Move(s, appDataPath + "\\" + fileName);
+                File.Move(s, Path.Combine(appDataPath, fileName));
             }
         }
     }
