@@ -32,7 +32,7 @@ namespace GRDataLink.Tests
             Assert.Equal(2, link.ConsultaLavouraProxy(2).IdAnoAgricola);
             link.SalvaItensDeEstoque([new() { IdGrupoDeEstoque = 1 }, new() { IdGrupoDeEstoque = 2 }]);
             Assert.Equal(2, link.ListaItensDeEstoque().Count);
-            Assert.Equal(2, link.ConsultaRelatorioDeEstoque(new FiltroDoRelatorioDeEstoqueDTO { IdGrupoDeEstoque = 2 }).Itens.Single().IdGrupoDeEstoque);
+            Assert.Equal(2, link.ConsultaRelatorioDeEstoque(new() { IdGrupoDeEstoque = 2 }).Itens.Single().IdGrupoDeEstoque);
         }
 
         [Fact]

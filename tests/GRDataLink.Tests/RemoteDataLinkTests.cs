@@ -1,5 +1,4 @@
 using DataTransfer.DTO;
-using GRDataLink;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -37,7 +36,7 @@ namespace GRDataLink.Tests
             Assert.NotEmpty(link.ListaItensDeEstoque());
             Assert.NotEmpty(link.ListaMotoristas());
             Assert.NotEmpty(link.ListaClientesFornecedores());
-            Assert.Equal(2, link.ConsultaRelatorioDeEstoque(new FiltroDoRelatorioDeEstoqueDTO { IdGrupoDeEstoque = 2 }).Itens.Single().IdGrupoDeEstoque);
+            Assert.Equal(2, link.ConsultaRelatorioDeEstoque(new() { IdGrupoDeEstoque = 2 }).Itens.Single().IdGrupoDeEstoque);
             Assert.Equal(1, link.ListaLavourasProxy(1, 1).Single().Id);
             Assert.Equal(2, link.ConsultaLavouraProxy(2).IdAnoAgricola);
             Assert.Equal(2, link.ListaLavourasParaPesagem(2).Single().Id);
