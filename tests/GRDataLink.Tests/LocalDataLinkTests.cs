@@ -57,8 +57,10 @@ namespace GRDataLink.Tests
         [Fact]
         public void ArquivosMovidosUsuarioLocalEDeterminador()
         {
-            var antiga = Directory.CreateTempSubdirectory().CreateSubdirectory("GerenteRural");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", antiga.Parent.FullName);
+            var antiga = Directory.CreateTempSubdirectory();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", antiga.FullName);
+            link.MoveArquivos();
+            antiga = antiga.CreateSubdirectory("GerenteRural");
             File.WriteAllText(Path.Combine(antiga.FullName, "UsuarioLocal.json"), "{}");
             link.MoveArquivos();
             var usuario = Path.Combine(Context.AppDataFolder, "UsuarioLocal.json");

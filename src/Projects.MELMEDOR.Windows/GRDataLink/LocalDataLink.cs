@@ -149,7 +149,7 @@ namespace GRDataLink
                 return;
             }
             string sourcePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GerenteRural");
-            string[] files = Directory.GetFiles(sourcePath);
+            string[] files = Directory.Exists(sourcePath) ? Directory.GetFiles(sourcePath) : [];
             foreach (string s in files)
             {
                 var fileName = Path.GetFileName(s);
