@@ -100,8 +100,7 @@ namespace GRDataLink
                 new BalancaRepository().Salva(balanca);
             }
 
-            var result = new PesagemRepository().Salva(pesagem);
-            return result;
+            return new PesagemRepository().Salva(pesagem);
         }
 
         public List<LavouraProxy> ListaLavourasParaPesagem() => new LavouraParaPesagemRepository().Lista();
