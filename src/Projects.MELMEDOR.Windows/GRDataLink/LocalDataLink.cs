@@ -149,10 +149,10 @@ namespace GRDataLink
             }
             string sourcePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "GerenteRural");
             string[] files = Directory.Exists(sourcePath) ? Directory.GetFiles(sourcePath) : [];
-            foreach (string s in files)
+            foreach (string file in files)
             {
-                var fileName = Path.GetFileName(s);
-                File.Move(s, Path.Combine(appDataPath, fileName));
+                var fileName = Path.GetFileName(file);
+                File.Move(file, Path.Combine(appDataPath, fileName));
             }
         }
     }
